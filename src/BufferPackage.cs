@@ -118,9 +118,9 @@ namespace weltano
         {
             List<MateObj> matelist = SplitMate(mate, fontcount);
 
-            // The whole frame is built in a fixed 1024-byte buffer; a large fontcount or many
-            // segments will overrun it and throw IndexOutOfRangeException.
-            byte[] dataArray = new byte[1024];
+            // The frame is sized from the segments: 18 bytes before them, 12 + fontcount*4 for
+            // each segment and 1 for the XOR.
+            byte[] dataArray = new byte[18 + matelist.Count * (12 + fontcount * 4) + 1];
             int idx = 0;
             // body
             dataArray[idx++] = 0xFE;            // 包头
@@ -218,7 +218,7 @@ namespace weltano
             {
                 List<MateObj> matelist = SplitMate(matelistT[x], fontcount);
 
-                byte[] dataArray = new byte[1024];
+                byte[] dataArray = new byte[18 + matelist.Count * (12 + fontcount * 4) + 1];
                 int idx = 0;
                 // body
                 dataArray[idx++] = 0xFE;            // 包头
@@ -306,18 +306,21 @@ namespace weltano
             while ( length > fontCount * 2 )
             {
                 MateObj mate = new MateObj(ledmate);
-                // Cutting at a fixed byte offset can split a two-byte GB2312 character across two
-                // segments.
-                mate.Str = Encoding.GetEncoding("gb2312").GetString(gb2312, fontCount * 2 * idx, fontCount * 2);
-                length -= fontCount * 2;
+                // A segment ends after the last whole character that fits; a byte of 0x81 or
+                // above leads a two-byte GB2312 character.
+                int cut = 0;
+                while (cut + (gb2312[idx + cut] >= 0x81 ? 2 : 1) <= fontCount * 2)
+                    cut += gb2312[idx + cut] >= 0x81 ? 2 : 1;
+                mate.Str = Encoding.GetEncoding("gb2312").GetString(gb2312, idx, cut);
+                length -= cut;
                 list.Add(mate);
-                idx++;
+                idx += cut;
             }
             // A last segment is always added, even when empty, so an empty string or an exact
             // multiple of the width still gives at least one entry and matelist[0] exists for the
             // callers.
             MateObj mate2 = new MateObj(ledmate);
-            mate2.Str = Encoding.GetEncoding("gb2312").GetString(gb2312, fontCount * 2 * idx, length);
+            mate2.Str = Encoding.GetEncoding("gb2312").GetString(gb2312, idx, length);
             list.Add(mate2);
             return list;
         }

@@ -70,6 +70,7 @@ public class BufferPackageTests
             Assert.Equal(i + 1, frames[i][9]);
             Assert.Equal(Xor(frames[i]), frames[i][frames[i].Length - 1]);
         }
+        Assert.Equal(1235, BufferPackage.BufferMateMulti(1, 16, new List<MateObj> { new MateObj { Str = new string('字', 250) } })[0].Length);
     }
 
     [Fact]

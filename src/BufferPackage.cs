@@ -78,16 +78,10 @@ namespace weltano
             dataArray[idx++] = (byte)led.dbmode;    // 数据：备用 dummy byte
             dataArray[idx++] = 0;
             dataArray[idx++] = (byte)led.Cartype;   // 数据：选择小车类型
-            int dt = led.Dtinvert;
-            int st = led.Stoinvert;
-            int cp = led.Cpinvert;
-            int oe = led.OEinvert;
-            int eb = led.ExtBlinkinvert;
-            int dm = led.dbmode;
-            int rv = led.dbaddr_rsv;
             // Packs the invert flags into one byte, one bit each from bit 0 upward. Each value
             // must be 0 or 1, or it spills into the neighbouring bits.
-            dataArray[idx++] = (byte)(dt + (st << 1) + (cp << 2) + (oe << 3) + (eb << 4) + (dm << 5) + (rv << 6));
+            dataArray[idx++] = (byte)(led.Dtinvert + (led.Stoinvert << 1) + (led.Cpinvert << 2) + (led.OEinvert << 3)
+                                      + (led.ExtBlinkinvert << 4) + (led.dbmode << 5) + (led.dbaddr_rsv << 6));
                                             // 数据：反向控制
             dataArray[idx++] = 0x55;        // 数据：地址向上偏移值
             dataArray[idx++] = (byte)led.BlinkCount;        // 数据：闪烁效果的闪烁次数

@@ -206,8 +206,6 @@ namespace weltano
         public static List<byte[]> BufferMateMulti(int addr, int fontcount, List<MateObj> matelistT)
         {
             List<byte[]> list = new List<byte[]>();
-            int num = matelistT.Count;
-
             for (int x = 0; x < matelistT.Count; x++)
             {
                 List<MateObj> matelist = SplitMate(matelistT[x], fontcount);
@@ -224,7 +222,7 @@ namespace weltano
                 dataArray[idx++] = 255;				// 节目号
                 dataArray[idx++] = 0x55;
                 // The total count and the index are single bytes, so lists longer than 255 wrap.
-                dataArray[idx++] = (byte)num;       // 个数
+                dataArray[idx++] = (byte)matelistT.Count;   // 个数
                 dataArray[idx++] = (byte)(x + 1);   // 编号
                 if (matelist[0].IsSave == 1)
                     dataArray[idx++] = 0x82;        // 保存0x82，不保存0x81
@@ -329,7 +327,7 @@ namespace weltano
             dataArray[idx++] = 0x97;            // Address
             dataArray[idx++] = 0;               // len
             dataArray[idx++] = 0x0A;            // len            
-            dataArray[idx++] = (byte)0x97;      // Command 0x97 固定
+            dataArray[idx++] = 0x97;            // Command 0x97 固定
             dataArray[idx++] = 0x56;            // 播放模式设置
             // Interval is written as packed BCD, tens digit in the high nibble: 25 becomes 2*16+5
             // = 0x25. Values above 99 do not fit this form and wrap when cast to byte.
@@ -339,11 +337,11 @@ namespace weltano
             // The byte order AA 55 selects normal mode, and any other Type string gives 55 AA.
             if (poll.Type == "正常模式")
             {
-                dataArray[idx++] = (byte)0xAA;
-                dataArray[idx++] = (byte)0x55;
+                dataArray[idx++] = 0xAA;
+                dataArray[idx++] = 0x55;
             } else {
-                dataArray[idx++] = (byte)0x55;
-                dataArray[idx++] = (byte)0xAA;
+                dataArray[idx++] = 0x55;
+                dataArray[idx++] = 0xAA;
             }
             byte sum = 0x00;
             for (int i = 1; i < idx; i++) sum ^= dataArray[i];
@@ -357,7 +355,7 @@ namespace weltano
         public static byte[] SetBoot() 
         {
             // The frame, including its checksum, is a fixed literal and is not computed.
-            return new byte[] { 0xFE, 0, 0, 7, 0x97, (byte)0xF0, (byte)'R', 1, 51};
+            return new byte[] { 0xFE, 0, 0, 7, 0x97, 0xF0, (byte)'R', 1, 51};
         }
     }
 }
